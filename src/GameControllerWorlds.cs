@@ -74,6 +74,8 @@ public class GameControllerWorlds : MonoBehaviour
         //When world menu is activated, set boolean flag true. Note- this is done to allow updates to GameControllerWorlds script.
         Variables.worldsOn = true;
 
+        SumStarsInWorld();
+
         //Update recent stars earned text
         starsInWorlds.worldOneStars.text = GeneralSettings.starsInWorld[0] + "/45";
         starsInWorlds.worldTwoStars.text = GeneralSettings.starsInWorld[1] + "/50";

@@ -1,0 +1,231 @@
+/*
+ * The game's enums, nested in one static class. WorldLevels are the level menu's slots: world one
+ * uses 0..8 (level 1, then each level's regular and TA slot), world two's five scenes hold two slots
+ * each, and NULL is no slot. LevelOne, LevelTwo, LevelThree and LevelTen name a level's hidden
+ * objects in scene order, so each value is the index GameControllerLevelN uses for that object.
+ */
+public static class Enums
+{
+    public enum CharacterMenuPhases
+    {
+        SHOW_1,
+        SHOW_2,
+        SHOW_3
+    }
+
+    public enum CurrentWorld
+    {
+        WORLD_1,
+        WORLD_2
+    }
+
+    public enum isWorldUnlockedAlive
+    {
+        WORLD_NOT_UNLOCKED,
+        WORLD_UNLOCKED
+    }
+
+    public enum TypeOfFilesForDownload
+    {
+        SCENE
+    }
+
+    public enum WorldLevels
+    {
+        LEVEL_1,
+        LEVEL_2,
+        LEVEL_2_TA,
+        LEVEL_3,
+        LEVEL_3_TA,
+        LEVEL_4,
+        LEVEL_4_TA,
+        LEVEL_5,
+        LEVEL_5_TA,
+        LEVEL_10_TA,
+        NULL
+    }
+
+    public enum LevelOne
+    {
+        OBJECT_CHAIR,
+        OBJECT_SKATEBOARD_ONE,
+        OBJECT_BINOCULARS,
+        OBJECT_RHINO,
+        OBJECT_RACING_CAR_ONE,
+        OBJECT_SCOOTER_ONE,
+        OBJECT_GARBAGE_BAGS_ONE,
+        OBJECT_SAXAPHONE,
+        OBJECT_BASEBALL_BALL_ONE,
+        OBJECT_ROBOT,
+        OBJECT_BASEBALL_GLOVE_ONE,
+        OBJECT_CAP_ONE,
+        OBJECT_HELICOPTER_ONE,
+        OBJECT_LOCOMOTIVE,
+        OBJECT_MATCHES_ONE,
+        OBJECT_FAN,
+        OBJECT_TELEPHONE_BOOTH,
+        OBJECT_FIRE_HYDRANT_ONE,
+        OBJECT_GRAMOPHONE,
+        OBJECT_PEAR,
+        OBJECT_WATER_TOWER,
+        OBJECT_RADIO,
+        OBJECT_TROPHY_ONE,
+        OBJECT_SNEAKERS_ONE,
+        OBJECT_HEADPHONES_ONE,
+        OBJECT_MONKEY,
+        OBJECT_GOLF_CLUBS_ONE,
+        OBJECT_APPLES_ONE,
+        OBJECT_MIRROR,
+        OBJECT_RECORD_ONE,
+        OBJECT_CIGARETTES_ONE,
+        OBJECT_GUITAR_ONE,
+        OBJECT_HOCKEY_STICK,
+        OBJECT_POTATOES_ONE,
+        OBJECT_BASKETBALL_ONE,
+        OBJECT_TWINE,
+        OBJECT_HANDBAG_ONE,
+        OBJECT_TV_ONE,
+        OBJECT_LIPSTICK_ONE,
+        OBJECT_BASEBALL_BAT_ONE,
+        OBJECT_WOODEN_CLOWN,
+        OBJECT_CROISSANT
+    }
+
+    public enum LevelTwo
+    {
+        OBJECT_HEADPHONES_TWO,
+        OBJECT_BASEBALL_GLOVE_TWO,
+        OBJECT_PIANO,
+        OBJECT_ROAD_BARRICADE,
+        OBJECT_SKATEBOARD_TWO,
+        OBJECT_TRAFFIC_CONE_TWO,
+        OBJECT_MONEY_JAR,
+        OBJECT_CIGARETTES_TWO,
+        OBJECT_TOY_BEAR_TWO,
+        OBJECT_SODA_CAN,
+        OBJECT_GARBAGE_BAGS_TWO,
+        OBJECT_SUITCASE_TWO,
+        OBJECT_MAILBOX,
+        OBJECT_STREET_CLOCK_TWO,
+        OBJECT_SATELLITE_DISH,
+        OBJECT_FAN_TWO,
+        OBJECT_GARGOYLE,
+        OBJECT_RECORD_TWO,
+        OBJECT_BICYCLE_TWO,
+        OBJECT_TAXI_SIGN,
+        OBJECT_VENDING_MACHINE,
+        OBJECT_WOODEN_MANNEQUIN,
+        OBJECT_YELLOW_BOTTLE,
+        OBJECT_GOLF_CLUBS_TWO,
+        OBJECT_GUITAR_TWO,
+        OBJECT_FIRE_HYDRANT_TWO,
+        OBJECT_OIL_PAPER_UMBRELLA_TWO,
+        OBJECT_RUGBY_BALL,
+        OBJECT_GRAMOPHONE_TWO,
+        OBJECT_RADIO_TWO,
+        OBJECT_RUBBER_DUCK_TWO,
+        OBJECT_MATCHES_TWO,
+        OBJECT_BINOCULARS_TWO,
+        OBJECT_APPLES_TWO,
+        OBJECT_FRAPPE,
+        OBJECT_PARKING_METER,
+        OBJECT_DARTBOARD_TWO,
+        OBJECT_BASKETBALL_BASKET_TWO,
+        OBJECT_KEYBOARD_AMPLIFER,
+        OBJECT_SNEAKER_TWO,
+        OBJECT_SECURITY_CAMERA_TWO,
+        OBJECT_ROBOT_TWO
+    }
+
+    public enum LevelThree
+    {
+        OBJECT_GUITAR_THREE,
+        OBJECT_SATELLITE_THREE,
+        OBJECT_BASEBALL_GLOVE_THREE,
+        OBJECT_DISCO_BALL,
+        OBJECT_BICYCLE_THREE,
+        OBJECT_BOOTS,
+        OBJECT_CLAY_JAR,
+        OBJECT_PLASTIC_JAR,
+        OBJECT_GARGOYLE_THREE,
+        OBJECT_TRAFFIC_CONE_THREE,
+        OBJECT_RADIO_THREE,
+        OBJECT_TROMBONE_THREE,
+        OBJECT_BASKETBALL_BASKET_THREE,
+        OBJECT_SODA_CAN_THREE,
+        OBJECT_HAT_THREE,
+        OBJECT_BASEBALL_BALL_THREE,
+        OBJECT_SPORTS_HELMET_THREE,
+        OBJECT_HOCKEY_STICK_THREE,
+        OBJECT_TIRE_SWING,
+        OBJECT_WOODEN_FRAME,
+        OBJECT_WOODEN_CRATE,
+        OBJECT_PITCHER_THREE,
+        OBJECT_OIL_PAPER_UMBRELLA_THREE,
+        OBJECT_DARTBOARD_THREE,
+        OBJECT_ROLLER_SKATES,
+        OBJECT_PIGEON,
+        OBJECT_MICROPHONE,
+        OBJECT_TOWEL,
+        OBJECT_HAMBURGER_THREE,
+        OBJECT_SUITCASE,
+        OBJECT_HEADPHONES_THREE,
+        OBJECT_TV,
+        OBJECT_TSHIRT,
+        OBJECT_BAR_SIGN,
+        OBJECT_RECORD_THREE,
+        OBJECT_SECURITY_CAMERA_THREE,
+        OBJECT_RUGBY_BALL_THREE,
+        OBJECT_SOCCER_THREE,
+        OBJECT_TABLET,
+        OBJECT_POTTED_TREE,
+        OBJECT_BIRDCAGE,
+        OBJECT_SKATEBOARD_THREE
+    }
+
+    public enum LevelTen
+    {
+        OBJECT_SUITCASE,
+        OBJECT_DARTBOARD_TEN,
+        OBJECT_POTTED_TREE,
+        OBJECT_PAINT_BUCKET,
+        OBJECT_CAMERA_TEN,
+        OBJECT_SAFETY_HELMET,
+        OBJECT_LADDER,
+        OBJECT_GUITAR_TEN,
+        OBJECT_CASETTE_PLAYER,
+        OBJECT_SECURITYCAMERA_TEN,
+        OBJECT_MEGAPHONE_TEN,
+        OBJECT_HAT_TEN,
+        OBJECT_STAGE_LIGHTS,
+        OBJECT_BASEBALL_BAT_TEN,
+        OBJECT_STREET_CLOCK_TEN,
+        OBJECT_SPORT_HELMET_TEN,
+        OBJECT_TROMBONE_TEN,
+        OBJECT_NEWSPAPER,
+        OBJECT_HAMBURGER,
+        OBJECT_RUBIKS_CUBE,
+        OBJECT_RUBBER_DUCK_TEN,
+        OBJECT_SYNTHESIZER_TEN,
+        OBJECT_VINTAGE_SCHOOL_BAG_TEN,
+        OBJECT_BINOCULARS_TEN,
+        OBJECT_WORD_LOVE,
+        OBJECT_CHAMPAGNE_TEN,
+        OBJECT_TROPHY,
+        OBJECT_TOY_BEAR,
+        OBJECT_MATCHES_TEN,
+        OBJECT_MONEY_TEN,
+        OBJECT_RECORD_TEN,
+        OBJECT_FRENCH_FRIES_TEN,
+        OBJECT_SAXOPHONE,
+        OBJECT_WHEEL_TEN,
+        OBJECT_TRAFFIC_SIGN,
+        OBJECT_PITCHER_TEN,
+        OBJECT_MICROPHONE_TEN,
+        OBJECT_AUDIO_CASETTE_TEN,
+        OBJECT_HIPFLASK_TEN,
+        OBJECT_SUNGLASSES_TEN,
+        OBJECT_GROCERY_BAG_TEN,
+        OBJECT_STATUE_OF_LIBERTY
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * Shows and hides menus: a menu can be opened over another, which stays open under it.
+ */
+using UnityEngine;
+
+public class MenuManager : MonoBehaviour
+{
+    public void DisableObject(GameObject menu)
+    {
+        menu.SetActive(false);
+    }
+
+    public void ShowMenuWithoutClosePreviousMenu(GameObject menu)
+    {
+        menu.SetActive(true);
+    }
+}
