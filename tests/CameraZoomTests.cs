@@ -19,6 +19,14 @@ public class CameraZoomTests
         return device;
     }
 
+    static Device ZoomedIn()
+    {
+        Device device = Level();
+        Pinch(device, 60, 5);
+        device.Run("touch", "frames 2");
+        return device;
+    }
+
     [Fact]
     public void PinchZoomsInToTwoAndAHalfAndOutToFivePointOne()
     {
@@ -39,9 +47,7 @@ public class CameraZoomTests
     [Fact]
     public void ADragPansTheZoomedCameraInsideTheBackground()
     {
-        Device device = Level();
-        Pinch(device, 60, 5);
-        device.Run("touch", "frames 2");
+        Device device = ZoomedIn();
         Assert.True(Variables.isZoomedIn);
 
         for (int x = 100; x <= 1900; x += 20)
@@ -58,9 +64,7 @@ public class CameraZoomTests
     [Fact]
     public void ATapDoesNotPan()
     {
-        Device device = Level();
-        Pinch(device, 60, 5);
-        device.Run("touch", "frames 2");
+        Device device = ZoomedIn();
         Vector3 before = Camera.transform.position;
 
         device.Run("touch 960 540", "frames 1", "touch 970 545", "frames 1", "touch", "frames 1");
@@ -72,9 +76,8 @@ public class CameraZoomTests
     [Fact]
     public void StartZoomingOutReturnsToTheWidestViewThenCallsBack()
     {
-        Device device = Level();
-        Pinch(device, 60, 5);
-        device.Run("touch", "frames 2", "call StartZoomingOut", "frames 5");
+        Device device = ZoomedIn();
+        device.Run("call StartZoomingOut", "frames 5");
         Assert.InRange(Camera.orthographicSize, 2.6f, 5.0f);
         Assert.DoesNotContain("StartZoomingOut callback ran", device.Output);
 

@@ -40,6 +40,21 @@ public class MainMenuTests
     }
 
     [Theory]
+    [InlineData(1, -1)]
+    [InlineData(0, 0)]
+    public void AnUnlockedSlotShowsItsCardsAndScrollsToTheCurrentLevel(int currentLevel, int scrolledPages)
+    {
+        Device device = new Device(("levelTwoUnlocked", 1), ("numberOfUnlockedLevelInWorldOne", 2));
+        GeneralSettings.currentLevel = currentLevel;
+        device.Run("scene MainMenu", "frames 2");
+
+        Assert.True(Device.On("StarsInfoCard2") && Device.On("NextStarInfoCard2") && Device.On("PlayButton2"));
+        Assert.False(Device.On("Lock2"));
+        Assert.Contains("Animator LevelImage2 plays Base Layer.UnlockedLevelAnimation", device.Output);
+        Assert.Equal(scrolledPages * Screen.width, Device.Find("ScreensContainer").transform.localPosition.x);
+    }
+
+    [Theory]
     [InlineData(0, "You need 3 stars to unlock this level")]
     [InlineData(1, "You need 2 stars to unlock this level")]
     [InlineData(2, "You need 1 star to unlock this level")]
