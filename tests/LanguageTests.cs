@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Facebook.MiniJSON;
 using UnityEngine;
 using Xunit;
 
@@ -33,10 +35,35 @@ public class LanguageTests
     {
         Device device = new Device();
         LanguageManager.choosenLanguage = string.Empty;
-        device.Run("scene MainMenu");
+        device.Run("language German", "scene MainMenu", "frames 2");
 
-        Assert.Equal("_en", LanguageManager.choosenLanguage);
-        Assert.Contains("\"choosenLanguage\":\"_en\"", File.ReadAllText(Path.Combine(device.DataFolder, "PlayerPrefs.json")));
+        Assert.Equal("_de", LanguageManager.choosenLanguage);
+        Assert.Contains("\"choosenLanguage\":\"_de\"", File.ReadAllText(Path.Combine(device.DataFolder, "PlayerPrefs.json")));
+        Assert.Equal("Punkte bis zum nächsten Stern: 2,000", Device.Text("PointsToNextStar1"));
+    }
+
+    [Fact]
+    public void EveryShippedLanguageFileGivesAllItsStrings()
+    {
+        string[] files = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources", "JSON", "Languages"), "Language_*.json");
+        Assert.Equal(22, files.Length);
+        try
+        {
+            foreach (string file in files)
+            {
+                LanguageManager.choosenLanguage = Path.GetFileNameWithoutExtension(file).Substring("Language".Length);
+                LanguageManager.RefreshJSON();
+
+                Dictionary<string, object> languageDict = Json.Deserialize(File.ReadAllText(file)) as Dictionary<string, object>;
+                Assert.True(((List<object>)languageDict["xml"]).Count == 258, file);
+                Assert.True(LanguageManager.unlockNextLevel.Count(c => c == '3') == 1, file);
+            }
+        }
+        finally
+        {
+            LanguageManager.choosenLanguage = "_en";
+            LanguageManager.RefreshJSON();
+        }
     }
 
     [Fact]
