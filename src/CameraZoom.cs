@@ -329,7 +329,7 @@ public class CameraZoom : MonoBehaviour {
             // zoom frame of a new gesture: the camera jumps to the centre, then backs off one
             // world unit toward where it was.
             Vector3 linkedCameraPos = transform.position;
-            transform.position = fromPosition;
+            transform.position = new Vector3(fromPosition.x, fromPosition.y, linkedCameraPos.z);
             Vector3 difference = Vector3.Normalize(linkedCameraPos - transform.position);
             transform.position += difference;
         }
@@ -360,7 +360,7 @@ public class CameraZoom : MonoBehaviour {
     // and in the end it calls the callback method
     public void StartZoomingOut(System.Action callback) {
         // ZoomOut runs over several frames; this call returns at once.
-        StartCoroutine(ZoomOut(() => callback()));
+        StartCoroutine(ZoomOut(callback));
     }
 
     // Executes while Coroutine is active !

@@ -112,11 +112,11 @@ public static class HelperClass {
         try {
             // Screen size in inches from pixels and dots per inch. Example: 1080 by 1920 at 420
             // dpi is about 2.57 by 4.57 inches, a 5.25-inch diagonal, so false; 6 inches or more
-            // counts as a tablet.
+            // counts as a tablet. A dpi of 0 (not known) counts as a phone.
             float width = Screen.width / Screen.dpi;
             float height = Screen.height / Screen.dpi;
             double size = Mathf.Sqrt(Mathf.Pow(width, 2) + Mathf.Pow(height, 2));
-            return size >= 6;
+            return Screen.dpi > 0 && size >= 6;
         } catch (UnityException) {
             // Only UnityException is caught, and it maps to false.
             return false;
