@@ -1,11 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 
 public class GameControllerLevel3 : GameControllerBaseClass
 {
-    static Dictionary<string, int> db;
-
     public override void EnableCollider()
     {
         if (hiddenObjectsDictionary.Count > 0)

@@ -1,12 +1,9 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using System.Linq;
 
 public class GameControllerLevel4 : GameControllerBaseClass
 {
-    static Dictionary<string, int> dc;
-
     public override void EnableCollider()
     {
         if (hiddenObjectsDictionary.Count > 0)

@@ -1,11 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 
 public class GameControllerLevel5 : GameControllerBaseClass
 {
-    static Dictionary<string, int> dd;
-
     protected override void Awake()
     {
         base.Awake();
