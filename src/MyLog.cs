@@ -76,7 +76,7 @@ public class MyLog : MonoBehaviour
         if (!hidden)
         {
             // x , y , width height
-            GUI.TextArea(new Rect(0, 0, Screen.width / 3 - 0, Screen.height), myLog);
+            GUI.TextArea(new Rect(0, 0, Screen.width / 3, Screen.height), myLog);
 
             // x y width, height
             if (GUI.Button(new Rect(Screen.width - 120, 10, 100, 50), "Hide"))
